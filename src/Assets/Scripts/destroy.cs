@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class destroy : MonoBehaviour
+{
+		public float time;
+		void Start ()
+		{
+				Destroy (gameObject, time);
+		}
+}
