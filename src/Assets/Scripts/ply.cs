@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ply : MonoBehaviour
+{
+		public void playerDie ()
+		{
+				oyunkontrol.instance.fail1 ();
+		}
+}
