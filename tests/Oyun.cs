@@ -27,3 +27,28 @@ public abstract class Oyun
 		Assert.True((expected - actual).magnitude < 0.01f, $"expected {expected}, got {actual}");
 	}
 }
+
+// A test through the example's scenes, as the program loads them.
+public abstract class Sahne : Oyun
+{
+	protected static void Yukle(string sahne)
+	{
+		Scenes.Register();
+		Application.LoadLevel(sahne);
+		Run(0.04f);
+	}
+
+	protected static GameObject Obje(string path) => Engine.Find(path);
+	protected static bool Acik(string path) => Engine.Find(path).activeSelf;
+	protected static string Yazi(string path) => Engine.Find(path).GetComponent<UnityEngine.UI.Text>().text;
+	protected static string Resim(string path) => Engine.Find(path).GetComponent<UnityEngine.UI.Image>().sprite.name;
+
+	protected static string Cikti(System.Action action)
+	{
+		var eski = System.Console.Out;
+		var yazici = new System.IO.StringWriter();
+		System.Console.SetOut(yazici);
+		try { action(); } finally { System.Console.SetOut(eski); }
+		return yazici.ToString();
+	}
+}

@@ -21,6 +21,9 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
 			(T)(Object)Engine.Clone((GameObject)(Object)original, position, rotation);
 
+		public static Object FindObjectOfType(Type type) => Engine.objects.Where(go => go.activeInHierarchy)
+			.SelectMany(go => go.components).FirstOrDefault(c => type.IsInstanceOfType(c) && c);
+
 		internal Object Copy() => (Object)MemberwiseClone();
 
 		public override string ToString() => name;

@@ -930,13 +930,13 @@ public class menu : MonoBehaviour
     public void twitterButon()
     {
         ses.PlayOneShot(buton);
-        Application.OpenURL("https://www.facebook.com/examplestudio");
+        Application.OpenURL("https://twitter.com/examplestudio");
 
     }
     public void facebookButon()
     {
         ses.PlayOneShot(buton);
-        Application.OpenURL("https://twitter.com/examplestudio");
+        Application.OpenURL("https://www.facebook.com/examplestudio");
 
     }
 
