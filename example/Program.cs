@@ -65,7 +65,7 @@ public static class Program
 					if (go == null) { Console.WriteLine(n + ": none"); continue; }
 					var yazi = go.GetComponent<Text>() ?? go.GetComponentInChildren<Text>();
 					var resim = go.GetComponent<Image>();
-					Console.WriteLine(n + ": " + (go.activeInHierarchy ? "active" : "inactive")
+					Console.WriteLine(n + ": " + (go.activeInHierarchy ? "active" : "inactive") + " at " + go.transform.position
 						+ (yazi != null ? " text \"" + yazi.text + "\"" : "") + (resim != null ? " sprite " + resim.sprite : ""));
 				}
 				break;

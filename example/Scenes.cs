@@ -80,6 +80,7 @@ public static class Scenes
 		Cocuk("govde", ok.kus).AddComponent<Animator>();
 		Engine.Prefab(ok.kus);
 		ok.dev = new GameObject("dev");
+		ok.dev.AddComponent<devkontrol>();
 		Cocuk("govde", ok.dev).AddComponent<Animator>();
 		Engine.Prefab(ok.dev);
 		Doldur(ok, null);
@@ -90,6 +91,9 @@ public static class Scenes
 			ok.posMax[i].position = new Vector3(14, 3 * i, 0);
 		}
 		for (int i = 0; i < ok.pos.Length; i++) ok.pos[i].position = new Vector3(8 + 2 * i, 3 * i, 0);
+		for (int i = 0; i < ok.devPos.Length; i++) ok.devPos[i].position = new Vector3(20, 3 * i, 0);
+		ok.devcollider.transform.position = new Vector3(-8, 0, 0);
+		ok.parasutcuzemin.AddComponent<parasutzemin>();
 	}
 
 	static void Kamera() => new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
@@ -108,7 +112,9 @@ public static class Scenes
 		foreach (var parca in new[] { "govde", "kafa" })
 		{
 			var p = Cocuk(parca, adam);
-			p.AddComponent<canondetect>().root = adam;
+			var detect = p.AddComponent<canondetect>();
+			detect.root = adam;
+			detect.kafa = parca == "kafa";
 			Doldur(p.AddComponent<HurtSound>(), p.transform);
 		}
 		if (player)

@@ -8,6 +8,7 @@ public abstract class Oyun
 {
 	protected Oyun()
 	{
+		Scenes.Register();
 		Engine.Clear();
 		PlayerPrefs.DeleteAll();
 	}
@@ -33,7 +34,6 @@ public abstract class Sahne : Oyun
 {
 	protected static void Yukle(string sahne)
 	{
-		Scenes.Register();
 		Application.LoadLevel(sahne);
 		Run(0.04f);
 	}

@@ -87,11 +87,11 @@ namespace UnityEngine
 			Input.EndFrame();
 		}
 
-		// The live object at a path of names (root/child/child), active or not.
+		// The live object at a path of names (root/child/child), active or not; the newest where several match.
 		public static GameObject Find(string path)
 		{
 			var names = path.Split('/');
-			foreach (var root in objects.Where(go => go.name == names[0] && go.transform.parent == null))
+			foreach (var root in Enumerable.Reverse(objects).Where(go => go.name == names[0] && go.transform.parent == null))
 			{
 				var t = root.transform;
 				for (int i = 1; t != null && i < names.Length; i++)

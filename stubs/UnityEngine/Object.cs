@@ -21,8 +21,10 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
 			(T)(Object)Engine.Clone((GameObject)(Object)original, position, rotation);
 
-		public static Object FindObjectOfType(Type type) => Engine.objects.Where(go => go.activeInHierarchy)
-			.SelectMany(go => go.components).FirstOrDefault(c => type.IsInstanceOfType(c) && c);
+		public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
+
+		public static Object[] FindObjectsOfType(Type type) => Engine.objects.Where(go => go.activeInHierarchy)
+			.SelectMany(go => go.components).Where(c => type.IsInstanceOfType(c) && c).ToArray();
 
 		internal Object Copy() => (Object)MemberwiseClone();
 

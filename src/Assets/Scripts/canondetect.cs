@@ -3,6 +3,7 @@ using UnityEngine;
 public class canondetect : MonoBehaviour
 {
 		public GameObject root;
+		public bool kafa;
 		void Start ()
 		{	
 		}
@@ -24,12 +25,16 @@ public class canondetect : MonoBehaviour
 										}
 								}
 						} else {
+								if(!kafa)
 								oyunkontrol.instance.headShotKac=0;
 								if(root.GetComponent<PlayerAnimatorControl>().root.GetComponent<enemy>().DusmanKask){
 								root.GetComponent<PlayerAnimatorControl> ().root.GetComponent<enemy> ().DusmanKask=false;
 									root.GetComponent<PlayerAnimatorControl> ().root.GetComponent<enemy> ().kask.SetActive(false);
 									Destroy(coll.gameObject);
 								}else{
+								if(kafa && root.GetComponent<PlayerAnimatorControl> ().root.GetComponent<enemy> ().canli){
+								oyunkontrol.instance.HeadShot();
+								}
 								root.GetComponent<PlayerAnimatorControl> ().AnimatorFalse ();
 								}
 						}
