@@ -24,6 +24,10 @@ public class MenuTests : Sahne
 		Assert.Equal("% 0", Yazi("genelYuzde"));
 		Assert.True(Acik("player/bicak1"));
 		Assert.False(Acik("kaskpanel") || Acik("videizlendipanel") || Acik("levelarea"));
+		Screen.orientation = ScreenOrientation.Portrait;
+		Input.deviceOrientation = DeviceOrientation.LandscapeLeft;
+		Run(0.02f);
+		Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
 	}
 
 	[Fact]
