@@ -135,7 +135,7 @@ public static class Scenes
 	}
 
 	static GameObject[] Kasklar(GameObject player) =>
-		new[] { new GameObject("kask0"), Engine.Find("player/adam/kask1"), Engine.Find("player/adam/kask2") };
+		new[] { new GameObject("kask0"), Engine.Find(player.name + "/adam/kask1"), Engine.Find(player.name + "/adam/kask2") };
 
 	static GameObject Mermi(string ad)
 	{
