@@ -258,6 +258,14 @@ public class GameTests : Sahne
 
 		Deathmatch();
 		Vur("player/adam/govde");
+		UnityEngine.Advertisements.Advertisement.result = UnityEngine.Advertisements.ShowResult.Skipped;
+		Oyun.FinalVideoizle();
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(Acik("devamPanel"));
+		Assert.False(Oyun.oyunaktif);
+
+		Deathmatch();
+		Vur("player/adam/govde");
 		Oyun.HomeButon();
 		Run(0.04f);
 		Assert.Equal(0, Application.loadedLevel);

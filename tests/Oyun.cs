@@ -11,6 +11,7 @@ public abstract class Oyun
 		Scenes.Register();
 		Engine.Clear();
 		PlayerPrefs.DeleteAll();
+		UnityEngine.Advertisements.Advertisement.result = UnityEngine.Advertisements.ShowResult.Finished;
 	}
 
 	protected static void Run(float seconds)

@@ -34,7 +34,7 @@ void degis(){
 }
 
 void OnCollisionEnter2D(Collision2D coll){
-	if(coll.gameObject.tag =="Top"){
+	if(canli && coll.gameObject.tag =="Top"){
 	canli=false;
 	oyunkontrol.instance.vurulansayi++;
 		 oyunkontrol.instance.sayiKontrol();

@@ -842,11 +842,13 @@ public class oyunkontrol : MonoBehaviour
         else if (result == ShowResult.Skipped)
         {
             Debug.LogWarning("Video was skipped - Do NOT reward the player");
+            FinalVideoizlenmedi();
 
         }
         else if (result == ShowResult.Failed)
         {
             Debug.LogError("Video failed to show");
+            FinalVideoizlenmedi();
         }
     }
     private IEnumerator countdownTimer()
