@@ -22,7 +22,7 @@ public static class Program
 			if (w.Length == 0) continue;
 			Console.WriteLine("> " + satir);
 			try { Komut(w); }
-			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException) { Console.WriteLine("usage: " + w[0] + " needs other arguments"); }
+			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is System.Reflection.TargetParameterCountException) { Console.WriteLine("usage: " + w[0] + " needs other arguments"); }
 			Engine.RunFrame(Kare);
 		}
 	}
