@@ -80,11 +80,11 @@ private int kazanilanpara;
 								}
 						}
 						if (PlayerPrefs.GetInt ("iskele") == 0) {
-								bestpuantext.text = string.Empty + PlayerPrefs.GetInt ("best");
+								bestpuantext.text = "" + PlayerPrefs.GetInt ("best");
 						} else {
-								bestpuantext.text = string.Empty + PlayerPrefs.GetInt ("bestwar");
+								bestpuantext.text = "" + PlayerPrefs.GetInt ("bestwar");
 						}
-						puantext.text = string.Empty + puan;
+						puantext.text = "" + puan;
 				} else {
 						score_t.SetActive (false);
 						bestscore_t.SetActive (false);
@@ -98,7 +98,7 @@ private int kazanilanpara;
 				kazanilanpara = puan;
 		Debug.Log("para setlendi");
 				int pt = puan + extrapara;
-				paratext.text = string.Empty + pt;
+				paratext.text = "" + pt;
 				finalPanel.SetActive (true);
 				reklam ();
 		}
@@ -133,7 +133,7 @@ private int kazanilanpara;
 
 		
 				int pt = puan + extrapara+levelparasi;
-				paratext.text = string.Empty + pt;
+				paratext.text = "" + pt;
 		levelFinalText.text="you win";
 				bestpuantext.text = string.Empty;
 				score_t.SetActive (false);
@@ -235,7 +235,7 @@ reklam ();
 		{
 		if (PlayerPrefs.GetInt ("newSpears") == 1) {
 				uyariLogo.sprite = silah [PlayerPrefs.GetInt ("SilahKodu")];
-				GorevAciklamaText.text = string.Empty + Gorev [PlayerPrefs.GetInt ("SilahKodu")];
+				GorevAciklamaText.text = "" + Gorev [PlayerPrefs.GetInt ("SilahKodu")];
 				GorevUyariPaneli.SetActive (true);
 			
 		}
